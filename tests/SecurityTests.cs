@@ -39,7 +39,7 @@ namespace Security.Tests
         public void AesFileRoundTripKeepsLastByteAndWritesUserAndConsumer()
         {
             byte[] data = Source(16 * 40 + 1);
-            string source = Temp(data), encrypted = Temp(new byte[0]), decrypted = Temp(new byte[0]);
+            string source = Temp(data), encrypted = Path.GetTempFileName(), decrypted = Path.GetTempFileName();
             string key = new key_Tab().GET_KEY(3);
             ICipher aes = new AESProvider();
             aes.Encrypt(source, encrypted, key, 0xabc, 0xd);
@@ -54,7 +54,7 @@ namespace Security.Tests
         public void AesFileOfWholeBlocksAndChangedKeyRoundTrip()
         {
             byte[] data = Source(16 * 4);
-            string source = Temp(data), first = Temp(new byte[0]), second = Temp(new byte[0]), decrypted = Temp(new byte[0]);
+            string source = Temp(data), first = Path.GetTempFileName(), second = Path.GetTempFileName(), decrypted = Path.GetTempFileName();
             ICipher aes = new AESProvider();
             aes.Encrypt(source, first, new key_Tab().GET_KEY(0), 1, 1);
             aes.Encrypt(source, second, new key_Tab().GET_KEY(1), 1, 1);
