@@ -20,7 +20,8 @@ namespace Security.Tests
         {
             byte[] data = new byte[length];
             new Random(length).NextBytes(data);
-            data[length - 1] = 0x5a;    //the format keeps one byte past the last whole block
+            if (length > 0)
+                data[length - 1] = 0;   //a zero last byte must come back too
             return data;
         }
 
@@ -36,18 +37,21 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void AesFileRoundTripKeepsLastByteAndWritesUserAndConsumer()
+        public void AesFileRoundTripKeepsTrailingBytesAndWritesUserAndConsumer()
         {
-            byte[] data = Source(16 * 40 + 1);
-            string source = Temp(data), encrypted = Path.GetTempFileName(), decrypted = Path.GetTempFileName();
             string key = new key_Tab().GET_KEY(3);
             ICipher aes = new AESProvider();
-            aes.Encrypt(source, encrypted, key, 0xabc, 0xd);
-            byte[] enc = File.ReadAllBytes(encrypted);
-            Assert.Equal(16 * 40 + 8, enc.Length);
-            Assert.Equal(new byte[] { 0xda, 0xbc }, enc.Skip(enc.Length - 2).ToArray());
-            aes.Decrypt(encrypted, decrypted, key, 0xabc);
-            Assert.Equal(data, File.ReadAllBytes(decrypted));
+            foreach (int length in new[] { 16 * 40 + 3, 5, 0 })
+            {
+                byte[] data = Source(length);
+                string source = Temp(data), encrypted = Path.GetTempFileName(), decrypted = Path.GetTempFileName();
+                aes.Encrypt(source, encrypted, key, 0xabc, 0xd);
+                byte[] enc = File.ReadAllBytes(encrypted);
+                Assert.Equal((length + 15) / 16 * 16 + 8, enc.Length);
+                Assert.Equal(new byte[] { 0xda, 0xbc }, enc.Skip(enc.Length - 2).ToArray());
+                aes.Decrypt(encrypted, decrypted, key, 0xabc);
+                Assert.Equal(data, File.ReadAllBytes(decrypted));
+            }
         }
 
         [Fact]

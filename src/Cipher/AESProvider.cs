@@ -27,13 +27,11 @@ namespace Cipher
                 outputFileStream = new FileStream(DestinationFileName, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);    //Khởi tạo file outcode, ghi mới lên file
                 if (inputFileStream.Length % 16 != 0) //Nếu dữ liệu truyền thống bị thừa 1 phần
                 {
-                    inputFileStream.Seek(inputFileStream.Length - inputFileStream.Length % 16, SeekOrigin.Begin);
-                    moreByte = (byte)inputFileStream.ReadByte(); //Lưu dữ liệu thừa ra
-                    inputFileStream.Seek(0, SeekOrigin.Begin);
+                    moreByte = (byte)(inputFileStream.Length % 16); //Lưu số byte thừa ra
 
-                    Byte[] b = new Byte[inputFileStream.Length - inputFileStream.Length % 16];
+                    Byte[] b = new Byte[inputFileStream.Length];
                     inputFileStream.Read(b, 0, b.Length); //Đọc dữ liệu vào mảng byte
-                    byte[] bEnc = Encrypt(b, Key);  //Tiến hành mã hóa dữ liệu
+                    byte[] bEnc = Encrypt(b, Key);  //Tiến hành mã hóa dữ liệu, khối cuối được đệm bằng số 0
                     outputFileStream.Write(bEnc, 0, bEnc.Length);   //Ghi dữ liệu đã mã hóa ra file output
                 }
                 else    //Bình thường
@@ -47,32 +45,34 @@ namespace Cipher
             finally //Khi thực hiện xong tất cả
             {
                 //Tiến hành ghi phần cuối file
-
-                outputFileStream.Seek(outputFileStream.Length - 8, SeekOrigin.Begin);
-                len = 0;
-                for (int i = 0; i < 8; i++)
+                if (outputFileStream != null)
                 {
-                    if ((byte)outputFileStream.ReadByte() == 0)
-                        len++;
-                }
-
-                if (len < 8)
-                {
-                    for (int i = 0; i < 6; i++)
+                    outputFileStream.Seek(Math.Max(outputFileStream.Length - 8, 0), SeekOrigin.Begin);
+                    len = 0;
+                    for (int i = 0; i < 8; i++)
                     {
-                        if (i == 0)
-                            outputFileStream.WriteByte(moreByte);
-                        else
-                            outputFileStream.WriteByte(0);
+                        if ((byte)outputFileStream.ReadByte() == 0)
+                            len++;
                     }
-                    Byte[] userByte = new Byte[0];
-                    user |= Consumer << 12;
-                    userByte = BitConverter.GetBytes((short)user);
-                    outputFileStream.WriteByte(userByte[1]);
-                    outputFileStream.WriteByte(userByte[0]);
+
+                    if (len < 8)
+                    {
+                        for (int i = 0; i < 6; i++)
+                        {
+                            if (i == 0)
+                                outputFileStream.WriteByte(moreByte);
+                            else
+                                outputFileStream.WriteByte(0);
+                        }
+                        Byte[] userByte = new Byte[0];
+                        user |= Consumer << 12;
+                        userByte = BitConverter.GetBytes((short)user);
+                        outputFileStream.WriteByte(userByte[1]);
+                        outputFileStream.WriteByte(userByte[0]);
+                    }
                 }
-                inputFileStream.Close();
-                outputFileStream.Close();
+                inputFileStream?.Close();
+                outputFileStream?.Close();
                 if (Args.stop)  //Nếu muốn dừng việc mã hóa thì sẽ dừng và xóa file out put
                 {
                     File.Delete(DestinationFileName);
@@ -105,14 +105,14 @@ namespace Cipher
                 byte[] b = new byte[inputFileStream.Length - 8];
                 inputFileStream.Read(b, 0, b.Length);
                 byte[] bDec = Decrypt(b, Key);
-                outputFileStream.Write(bDec, 0, bDec.Length);
+                outputFileStream.Write(bDec, 0, bDec.Length - (moreByte == 0 ? 0 : 16));
                 if (moreByte != 0)
-                    outputFileStream.WriteByte(moreByte);
+                    outputFileStream.Write(bDec, bDec.Length - 16, moreByte);   //Chỉ ghi các byte thừa của khối cuối
             }
             finally
             {
-                inputFileStream.Close();
-                outputFileStream.Close();
+                inputFileStream?.Close();
+                outputFileStream?.Close();
                 if (Args.stop)
                 {
                     File.Delete(DestinationFileName);
