@@ -20,7 +20,7 @@ namespace Cipher
             FileStream inputFileStream = null;  //Khởi tạo fileStream input
             FileStream outputFileStream = null; //Khởi tạo fileStream output
             byte moreByte = 0;
-            int len = 0;
+            int zeroCount = 0;
             try
             {
                 inputFileStream = new FileStream(SourceFileName, FileMode.Open);    //Khởi tạo file input, mở dữ liệu có sẵn
@@ -48,14 +48,14 @@ namespace Cipher
                 if (outputFileStream != null)
                 {
                     outputFileStream.Seek(Math.Max(outputFileStream.Length - 8, 0), SeekOrigin.Begin);
-                    len = 0;
+                    zeroCount = 0;
                     for (int i = 0; i < 8; i++)
                     {
                         if ((byte)outputFileStream.ReadByte() == 0)
-                            len++;
+                            zeroCount++;
                     }
 
-                    if (len < 8)
+                    if (zeroCount < 8)
                     {
                         for (int i = 0; i < 6; i++)
                         {
@@ -135,17 +135,17 @@ namespace Cipher
             byte[] BytesBlockOutput = new byte[16];
             byte[] BytesOutput = new byte[BytesInput.Length + (BytesInput.Length % 16 == 0 ? 0 : 16 - BytesInput.Length % 16)];//Kích thước mảng đầu ra là kích thước của mảng đầu vào làm tròn lên bội số của 16
 
-            int Loop1 = BytesInput.Length / 16;
-            for (int I = 0; I < Loop1; I++)
+            int blockCount = BytesInput.Length / 16;
+            for (int I = 0; I < blockCount; I++)
             {
                 Array.Copy(BytesInput, I * 16, BytesBlock, 0, 16);//Copy kích thước 16 byte từ BytesInput sang BytesBlock
                 BytesBlockOutput = Encrypt128Bit(BytesBlock);//Gọi hàm Encrypt128Bit để mã hóa BytesBlock, rồi ghi giá trị vào BytesBlockOutput
                 Array.Copy(BytesBlockOutput, 0, BytesOutput, I * 16, 16);
-                if (Args.progress != I * 100 / Loop1)
+                if (Args.progress != I * 100 / blockCount)
 
                     if (ProgressChanged != null) //Cho chức năng thanh progress hoạt động
                     {
-                        Args.progress = I * 100 / Loop1;
+                        Args.progress = I * 100 / blockCount;
                         ProgressChanged(this, Args);
                         if (Args.stop)
                             break;
@@ -178,16 +178,16 @@ namespace Cipher
             byte[] BytesBlock = new byte[16];
             byte[] BytesBlockOutput = new byte[16];
             byte[] BytesOutput = new byte[BytesInput.Length + (BytesInput.Length % 16 == 0 ? 0 : 16 - BytesInput.Length % 16)];
-            int Loop1 = BytesInput.Length / 16;
-            for (int I = 0; I < Loop1; I++)
+            int blockCount = BytesInput.Length / 16;
+            for (int I = 0; I < blockCount; I++)
             {
                 Array.Copy(BytesInput, I * 16, BytesBlock, 0, 16);
                 BytesBlockOutput = Decrypt128Bit(BytesBlock);
                 Array.Copy(BytesBlockOutput, 0, BytesOutput, I * 16, 16);
-                if (Args.progress != I * 100 / Loop1)
+                if (Args.progress != I * 100 / blockCount)
                     if (ProgressChanged != null)
                     {
-                        Args.progress = I * 100 / Loop1;
+                        Args.progress = I * 100 / blockCount;
                         ProgressChanged(this, Args);
                         if (Args.stop)
                             break;
