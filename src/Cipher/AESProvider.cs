@@ -51,7 +51,7 @@ namespace Cipher
                     zeroCount = 0;
                     for (int i = 0; i < 8; i++)
                     {
-                        if ((byte)outputFileStream.ReadByte() == 0)
+                        if (outputFileStream.ReadByte() == 0)
                             zeroCount++;
                     }
 
@@ -64,9 +64,8 @@ namespace Cipher
                             else
                                 outputFileStream.WriteByte(0);
                         }
-                        Byte[] userByte = new Byte[0];
                         user |= Consumer << 12;
-                        userByte = BitConverter.GetBytes((short)user);
+                        Byte[] userByte = BitConverter.GetBytes((short)user);
                         outputFileStream.WriteByte(userByte[1]);
                         outputFileStream.WriteByte(userByte[0]);
                     }
